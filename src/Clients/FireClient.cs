@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Fire.Clients;
+
+public record FireClient(Guid Id, string DeviceNo, string VoiceNo);

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Fire.Clients;
+
+public record FireClientNode(Guid ClientId, string NodeNo, bool DisableVoice);

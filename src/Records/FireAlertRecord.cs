@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Fire.Records;
+
+public record FireAlertRecord(string DeviceNo, string NodeNo);

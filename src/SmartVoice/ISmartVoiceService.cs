@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.SmartVoice;
+
+public interface ISmartVoiceService
+{
+    Task SendAsync(string tel, int repeat, int eachOtime);
+}
