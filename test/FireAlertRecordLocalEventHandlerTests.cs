@@ -16,6 +16,7 @@ public class FireAlertRecordLocalEventHandlerTests
     [InlineData("12345,3,60", false, "N2", "")]
     [InlineData("", false, "N1", "")]
     [InlineData("12345,3", false, "N1", "")]
+    [InlineData("12345,x,60", false, "N1", "")]
     public async Task Created_alert_places_the_call_that_client_and_node_allow(string voiceNo, bool disableVoice, string alertNodeNo, string calls)
     {
         using var app = AbpApplicationFactory.Create<IcsFireSmartVoiceModule>();

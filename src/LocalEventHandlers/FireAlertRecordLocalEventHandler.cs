@@ -49,11 +49,9 @@ namespace Zalvotia.Ics.Fire.LocalEventHandlers
                         if (arr != null && arr.Length > 2)
                         {
                             string tel = arr[0];
-                            // Convert.ToInt32 throws on a non-numeric field, which ends the
-                            // handler.
-                            int repeat = Convert.ToInt32(arr[1]);
-                            int eachOtime = Convert.ToInt32(arr[2]);
-                            await _smartVoiceService.SendAsync(tel, repeat, eachOtime);
+                            // A non-numeric repeat or interval field means no call.
+                            if (int.TryParse(arr[1], out int repeat) && int.TryParse(arr[2], out int eachOtime))
+                                await _smartVoiceService.SendAsync(tel, repeat, eachOtime);
                         }
                     }
                 }
