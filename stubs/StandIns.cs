@@ -53,10 +53,10 @@ namespace Zalvotia.Ics.SmartVoice
 {
     public class SmartVoiceService : List<string>, ISmartVoiceService, ISingletonDependency
     {
-        public Task SendAsync(string tel, int repeat, int eachOtime)
+        public Task SendAsync(string tel, int repeat, int interval)
         {
-            Add($"{tel},{repeat},{eachOtime}");
-            Console.WriteLine($"Voice call to {tel}, {repeat} times, interval {eachOtime}");
+            Add($"{tel},{repeat},{interval}");
+            Console.WriteLine($"Voice call to {tel}, {repeat} times, interval {interval}");
             return Task.CompletedTask;
         }
     }

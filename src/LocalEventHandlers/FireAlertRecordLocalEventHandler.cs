@@ -50,8 +50,8 @@ namespace Zalvotia.Ics.Fire.LocalEventHandlers
                         {
                             string tel = arr[0];
                             // A non-numeric repeat or interval field means no call.
-                            if (int.TryParse(arr[1], out int repeat) && int.TryParse(arr[2], out int eachOtime))
-                                await _smartVoiceService.SendAsync(tel, repeat, eachOtime);
+                            if (int.TryParse(arr[1], out int repeat) && int.TryParse(arr[2], out int interval))
+                                await _smartVoiceService.SendAsync(tel, repeat, interval);
                         }
                     }
                 }

@@ -2,5 +2,5 @@ namespace Zalvotia.Ics.SmartVoice;
 
 public interface ISmartVoiceService
 {
-    Task SendAsync(string tel, int repeat, int eachOtime);
+    Task SendAsync(string tel, int repeat, int interval);
 }
